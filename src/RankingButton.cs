@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class RankingButton : MonoBehaviour
+{
+    void Start()
+    {
+        // Repeated calls are ignored, so every button can call this on start.
+        LeaderBoardManager.Instance.Initialize();
+    }
+
+	public void OnClickedRanking()
+	{
+        LeaderBoardManager.Instance.OpenLeaderBoard();
+	}
+}
