@@ -1,0 +1,13 @@
+/// <summary>
+/// Game-wide constants: the starting balances, the debug switch and the PlayerPrefs keys.
+/// </summary>
+public class GameConfig {
+
+	// Starting balances, as IS_GameGetSet holds them.
+	public const int InitialMoney = 1200;
+	public const int InitialGold = 10;
+
+	public const bool DEBUG = false;
+
+	public const string KEY_ENABLE_VIBRATE = "EnableVibrate";
+}

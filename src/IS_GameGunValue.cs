@@ -1,0 +1,2 @@
+public class IS_GameGunValue {
+}
