@@ -7,7 +7,7 @@ using GoogleMobileAds.Api;
 using GooglePlayGames;
 using UnityEngine;
 
-static class Program
+internal static class Program
 {
     static void Main()
     {
@@ -21,18 +21,70 @@ static class Program
     static void Print(string line) => Console.WriteLine(line);
 
     /// <summary>An object to wire as the inspector would; SetActive(true) then wakes its components.</summary>
-    static GameObject Inactive(string name)
+    internal static GameObject Inactive(string name)
     {
         GameObject o = new GameObject(name);
         o.SetActive(false);
         return o;
     }
 
-    static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+    internal static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
-    static void Frames(int count, float seconds = 0.1f)
+    internal static void Frames(int count, float seconds = 0.1f)
     {
         for (int i = 0; i < count; i++) Host.Frame(seconds);
+    }
+
+    internal static BankView BankPopup()
+    {
+        GameObject popup = Inactive("BankPopup");
+        BankView bankView = popup.AddComponent<BankView>();
+        bankView.MoneyLabels = new[] { Add<UILabel>("MoneyLabel") };
+        bankView.GoldLabels = new[] { Add<UILabel>("GoldLabel") };
+        bankView.TweenHide = popup.AddComponent<TweenScale>();
+        bankView.TweenHide.from = Vector3.zero;
+        bankView.TweenHide.duration = 0.3f;
+        popup.SetActive(true);
+        return bankView;
+    }
+
+    internal static IS_GameExchange Exchange()
+    {
+        GameObject exchangeObject = Inactive("Exchange");
+        IS_GameExchange exchange = exchangeObject.AddComponent<IS_GameExchange>();
+        exchange.LBGold = Add<UILabel>("LBGold").gameObject;
+        exchange.Dialog = Inactive("Dialog");
+        exchange.Money = new[] { 100, 220, 600, 1300, 2800, 4500, 6400 };
+        exchangeObject.SetActive(true);
+        return exchange;
+    }
+
+    /// <summary>The guide with its arrow, an orthographic UI camera and a panel on each button.</summary>
+    internal static IS_GameGuide Guide()
+    {
+        GameObject guideObject = Inactive("Guide");
+        IS_GameGuide guide = guideObject.AddComponent<IS_GameGuide>();
+        Camera uiCamera = Add<Camera>("UICamera");
+        uiCamera.orthographic = true;
+        uiCamera.orthographicSize = 1;
+        guide.UICamera = uiCamera.gameObject;
+        guide.Arrow = new GameObject("Arrow");
+        GameObject[] panels = Array.ConvertAll(new[] { "btnPlay", "btnBuy", "btnEquipPrimaryGun", "btnEquipSecondaryGun", "btnAUG", "NextShop",
+            "NextUpgrade", "Play", "BackUpgrade", "BackShop", "Shop", "btnPlayShop" }, name => Add<UIPanel>(name).gameObject);
+        guide.btnPlay = panels[0];
+        guide.btnBuy = panels[1];
+        guide.btnEquipPrimaryGun = panels[2];
+        guide.btnEquipSecondaryGun = panels[3];
+        guide.btnAUG = panels[4];
+        guide.NextShop = panels[5];
+        guide.NextUpgrade = panels[6];
+        guide.Play = panels[7];
+        guide.BackUpgrade = panels[8];
+        guide.BackShop = panels[9];
+        guide.Shop = panels[10];
+        guide.btnPlayShop = panels[11];
+        guideObject.SetActive(true);
+        return guide;
     }
 
     static void MenuScene()
@@ -40,15 +92,9 @@ static class Program
         Print("== Menu scene");
 
         Print("-- 1. Bank");
-        UILabel moneyLabel = Add<UILabel>("MoneyLabel"), goldLabel = Add<UILabel>("GoldLabel");
-        GameObject popup = Inactive("BankPopup");
-        BankView bankView = popup.AddComponent<BankView>();
-        bankView.MoneyLabels = new[] { moneyLabel };
-        bankView.GoldLabels = new[] { goldLabel };
-        bankView.TweenHide = popup.AddComponent<TweenScale>();
-        bankView.TweenHide.from = Vector3.zero;
-        bankView.TweenHide.duration = 0.3f;
-        popup.SetActive(true);
+        BankView bankView = BankPopup();
+        GameObject popup = bankView.gameObject;
+        UILabel moneyLabel = bankView.MoneyLabels[0], goldLabel = bankView.GoldLabels[0];
         Host.Frame(0.1f);
         Action labels = () => Print($"   money label {moneyLabel.text}, gold label {goldLabel.text}");
         labels();
@@ -60,13 +106,8 @@ static class Program
         Print($"HidePopup: popup scale {popup.transform.localScale}");
 
         Print("-- 2. Exchange gold for money");
-        GameObject dialog = Inactive("Dialog");
-        GameObject exchangeObject = Inactive("Exchange");
-        IS_GameExchange exchange = exchangeObject.AddComponent<IS_GameExchange>();
-        exchange.LBGold = Add<UILabel>("LBGold").gameObject;
-        exchange.Dialog = dialog;
-        exchange.Money = new[] { 100, 220, 600, 1300, 2800, 4500, 6400 };
-        exchangeObject.SetActive(true);
+        IS_GameExchange exchange = Exchange();
+        GameObject dialog = exchange.Dialog;
         Host.Frame(0.1f);
         UILabel lbGold = exchange.LBGold.GetComponent<UILabel>();
         Print($"Start: LBGold {lbGold.text}");
@@ -82,32 +123,8 @@ static class Program
         labels();
 
         Print("-- 3. First-run guide");
-        GameObject guideObject = Inactive("Guide");
-        IS_GameGuide guide = guideObject.AddComponent<IS_GameGuide>();
-        Camera uiCamera = Add<Camera>("UICamera");
-        uiCamera.orthographic = true;
-        uiCamera.orthographicSize = 1;
-        guide.UICamera = uiCamera.gameObject;
-        guide.Arrow = new GameObject("Arrow");
-        UIPanel Panel(string name) => Add<UIPanel>(name);
-        UIPanel[] panels =
-        {
-            Panel("btnPlay"), Panel("btnBuy"), Panel("btnEquipPrimaryGun"), Panel("btnEquipSecondaryGun"), Panel("btnAUG"), Panel("NextShop"),
-            Panel("NextUpgrade"), Panel("Play"), Panel("BackUpgrade"), Panel("BackShop"), Panel("Shop"), Panel("btnPlayShop"),
-        };
-        guide.btnPlay = panels[0].gameObject;
-        guide.btnBuy = panels[1].gameObject;
-        guide.btnEquipPrimaryGun = panels[2].gameObject;
-        guide.btnEquipSecondaryGun = panels[3].gameObject;
-        guide.btnAUG = panels[4].gameObject;
-        guide.NextShop = panels[5].gameObject;
-        guide.NextUpgrade = panels[6].gameObject;
-        guide.Play = panels[7].gameObject;
-        guide.BackUpgrade = panels[8].gameObject;
-        guide.BackShop = panels[9].gameObject;
-        guide.Shop = panels[10].gameObject;
-        guide.btnPlayShop = panels[11].gameObject;
-        guideObject.SetActive(true);
+        IS_GameGuide guide = Guide();
+        UIPanel[] panels = UnityEngine.Object.FindObjectsOfType<UIPanel>();
         Action<string> step = what =>
         {
             string raised = string.Join(" ", Array.FindAll(panels, p => p.depth == 31).Select(p => p.gameObject.name));
@@ -208,7 +225,7 @@ static class Program
         board("SignOut");
     }
 
-    static GameObject Child(GameObject parent, GameObject child, Vector3 localPosition)
+    internal static GameObject Child(GameObject parent, GameObject child, Vector3 localPosition)
     {
         child.transform.parent = parent.transform;
         child.transform.localPosition = localPosition;
@@ -216,7 +233,7 @@ static class Program
     }
 
     /// <summary>An enemy prefab of one kind, with the components and children the game's enemies have.</summary>
-    static GameObject EnemyPrefab(int kind, GameObject bullet, GameObject hudMoneyBonus)
+    internal static GameObject EnemyPrefab(int kind, GameObject bullet, GameObject hudMoneyBonus)
     {
         GameObject enemy = Host.Prefab("Enemy_D" + kind);
         enemy.AddComponent<Animation>();
@@ -249,31 +266,11 @@ static class Program
         return enemy;
     }
 
-    static void GameScene()
+    /// <summary>The game scene's objects, as the inspector wires them, and a level's start as the rest of the game does it.</summary>
+    internal static IS_GameCreateEnemyNew StartLevel(int level)
     {
-        Print("== Game scene");
         IS_GameGetSet getset = new IS_GameGetSet();
-
-        Print("-- 9. Map start");
-        PlayerPrefs.SetFloat("ISSniperMusic", 0.6f);
-        PlayerPrefs.SetFloat("ISSniperAudioSystem", 0.8f);
-        PlayerPrefs.SetInt("SaveMaps", 1);
-        GameObject mapsObject = Inactive("FullScreen");
-        IS_GameFullScreenOnAndroid fullScreen = mapsObject.AddComponent<IS_GameFullScreenOnAndroid>();
-        fullScreen.Maps = new[] { Inactive("Map_1"), Inactive("Map_2") };
-        fullScreen.uiPlaySound = new[] { Add<UIPlaySound>("BtnFire"), Add<UIPlaySound>("BtnZoom") };
-        mapsObject.SetActive(true);
-        Print($"Saved: map 1, music 0.6, sounds 0.8; navigation bar hidden {Screen.fullScreen}");
-        Host.Frame(0.1f);
-        Print($"Start and focus: music volume {AudioController.categoryVolumes["ISSniperMusic"]}, playing {AudioController.music}, " +
-            $"maps active {fullScreen.Maps[0].activeSelf} {fullScreen.Maps[1].activeSelf}, button volumes {fullScreen.uiPlaySound[0].volume} {fullScreen.uiPlaySound[1].volume}, navigation bar hidden {Screen.fullScreen}");
-
-        Print("-- 10. Enemies per level");
         IS_GameCountEnemyNew count = Add<IS_GameCountEnemyNew>("CountEnemy");
-        for (int level = 1; level <= 6; level++)
-            Print($"level {level}: D1 {count.SoLuongD1(level)}, D2 {count.SoLuongD2(level)}, D3 {count.SoLuongD3(level)}, D4 {count.SoLuongD4(level)}");
-
-        // The scene's objects, as the inspector wires them.
         GameObject player = new GameObject("Player");
         player.transform.position = new Vector3(0, 1, 0);
         GameObject fpsCamera = new GameObject("FPSCamera");
@@ -297,22 +294,55 @@ static class Program
         GameObject bullet = Host.Prefab("Bullet");
 
         // The level's start, as the rest of the game does it.
-        int levelNow = 3;
-        getset.Level = levelNow;
-        getset.Sum = count.SoLuongD1(levelNow) + count.SoLuongD2(levelNow) + count.SoLuongD3(levelNow) + count.SoLuongD4(levelNow);
+        getset.Level = level;
+        getset.Sum = count.SoLuongD1(level) + count.SoLuongD2(level) + count.SoLuongD3(level) + count.SoLuongD4(level);
         getset.ListPosion.Clear();
         getset.ListPosion.AddRange(new[] { 2, 4, 1, 3, 0, 2, 4, 1, 3, 0, 2 });
         getset.PrimaryNameGun = "SSG08";
         getset.SecondaryNameGun = "M4A1";
         getset.CountBulletShots = 20;
 
-        Print("-- 11. Enemy spawning");
         GameObject spawnerObject = Inactive("CreateEnemy");
         IS_GameCreateEnemyNew spawner = spawnerObject.AddComponent<IS_GameCreateEnemyNew>();
         spawner.Enemy = new GameObject[4];
         for (int kind = 1; kind <= 4; kind++) spawner.Enemy[kind - 1] = EnemyPrefab(kind, bullet, hudMoneyBonus);
         spawner.PositionCreate = points;
         spawnerObject.SetActive(true);
+        return spawner;
+    }
+
+    static void GameScene()
+    {
+        Print("== Game scene");
+        IS_GameGetSet getset = new IS_GameGetSet();
+
+        Print("-- 9. Map start");
+        PlayerPrefs.SetFloat("ISSniperMusic", 0.6f);
+        PlayerPrefs.SetFloat("ISSniperAudioSystem", 0.8f);
+        PlayerPrefs.SetInt("SaveMaps", 1);
+        GameObject mapsObject = Inactive("FullScreen");
+        IS_GameFullScreenOnAndroid fullScreen = mapsObject.AddComponent<IS_GameFullScreenOnAndroid>();
+        fullScreen.Maps = new[] { Inactive("Map_1"), Inactive("Map_2") };
+        fullScreen.uiPlaySound = new[] { Add<UIPlaySound>("BtnFire"), Add<UIPlaySound>("BtnZoom") };
+        mapsObject.SetActive(true);
+        Print($"Saved: map 1, music 0.6, sounds 0.8; navigation bar hidden {Screen.fullScreen}");
+        Host.Frame(0.1f);
+        Print($"Start and focus: music volume {AudioController.categoryVolumes["ISSniperMusic"]}, playing {AudioController.music}, " +
+            $"maps active {fullScreen.Maps[0].activeSelf} {fullScreen.Maps[1].activeSelf}, button volumes {fullScreen.uiPlaySound[0].volume} {fullScreen.uiPlaySound[1].volume}, navigation bar hidden {Screen.fullScreen}");
+
+        const int levelNow = 3;
+        IS_GameCreateEnemyNew spawner = StartLevel(levelNow);
+        GameObject fpsCamera = GameObject.Find("FPSCamera");
+        GameObject[] points = spawner.PositionCreate;
+        UILabel killLabel = GameObject.Find("lbKillEnemyLevel").GetComponent<UILabel>();
+        UISlider killSlider = GameObject.Find("slCountKillEnemy").GetComponent<UISlider>();
+
+        Print("-- 10. Enemies per level");
+        IS_GameCountEnemyNew count = GameObject.Find("CountEnemy").GetComponent<IS_GameCountEnemyNew>();
+        for (int level = 1; level <= 6; level++)
+            Print($"level {level}: D1 {count.SoLuongD1(level)}, D2 {count.SoLuongD2(level)}, D3 {count.SoLuongD3(level)}, D4 {count.SoLuongD4(level)}");
+
+        Print("-- 11. Enemy spawning");
         Host.Frame(0.1f);
         Action<string> enemies = what => Print($"{what}: enemies {string.Join(" ", UnityEngine.Object.FindObjectsOfType<IS_GameEnemyStatus>().Select(e => e.gameObject.name.Replace("(Clone)", "") + "@" + e.transform.position))}, next index {getset.PositionCreate}");
         spawner.CreateEnemyD2Repeat(levelNow);
