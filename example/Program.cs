@@ -267,9 +267,25 @@ internal static class Program
     }
 
     /// <summary>The game scene's objects, as the inspector wires them, and a level's start as the rest of the game does it.</summary>
+    /// <summary>An enemy that walks a route from the spawn point near it.</summary>
+    internal static pathdemo Walker(Vector3 at)
+    {
+        GameObject walker = Inactive("PathEnemy");
+        walker.transform.position = at;
+        walker.AddComponent<Animation>();
+        walker.AddComponent<IS_GameAnimationEnemy>();
+        pathdemo path = walker.AddComponent<pathdemo>();
+        path.path = new Vector3[4];
+        path.PositionCreate = new GameObject[5];
+        walker.SetActive(true);
+        return path;
+    }
+
     internal static IS_GameCreateEnemyNew StartLevel(int level)
     {
         IS_GameGetSet getset = new IS_GameGetSet();
+        getset.CurrentKillEnemy = 0;
+        getset.NumbersEnemyLive = 0;
         IS_GameCountEnemyNew count = Add<IS_GameCountEnemyNew>("CountEnemy");
         GameObject player = new GameObject("Player");
         player.transform.position = new Vector3(0, 1, 0);
@@ -435,14 +451,8 @@ internal static class Program
         Frames(1);
 
         Print("-- 15. Enemy walk path");
-        GameObject walker = Inactive("PathEnemy");
-        walker.transform.position = points[1].transform.position + new Vector3(-1, 0, 0);
-        walker.AddComponent<Animation>();
-        walker.AddComponent<IS_GameAnimationEnemy>();
-        pathdemo path = walker.AddComponent<pathdemo>();
-        path.path = new Vector3[4];
-        path.PositionCreate = new GameObject[5];
-        walker.SetActive(true);
+        pathdemo path = Walker(points[1].transform.position + new Vector3(-1, 0, 0));
+        GameObject walker = path.gameObject;
         Host.Frame(0.1f);
         Action<string> walk = what => Print($"{what}: at {walker.transform.position}, walking {walker.GetComponent<Animation>().IsPlaying("2Phoenix_Fixed_60_Walk")}, idle {walker.GetComponent<Animation>().IsPlaying("1Phoenix_Fixed_60_Idle")}");
         Print($"Near Posion_2, route: {string.Join(" ", path.path)}");
