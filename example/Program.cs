@@ -69,20 +69,19 @@ internal static class Program
         uiCamera.orthographicSize = 1;
         guide.UICamera = uiCamera.gameObject;
         guide.Arrow = new GameObject("Arrow");
-        GameObject[] panels = Array.ConvertAll(new[] { "btnPlay", "btnBuy", "btnEquipPrimaryGun", "btnEquipSecondaryGun", "btnAUG", "NextShop",
-            "NextUpgrade", "Play", "BackUpgrade", "BackShop", "Shop", "btnPlayShop" }, name => Add<UIPanel>(name).gameObject);
-        guide.btnPlay = panels[0];
-        guide.btnBuy = panels[1];
-        guide.btnEquipPrimaryGun = panels[2];
-        guide.btnEquipSecondaryGun = panels[3];
-        guide.btnAUG = panels[4];
-        guide.NextShop = panels[5];
-        guide.NextUpgrade = panels[6];
-        guide.Play = panels[7];
-        guide.BackUpgrade = panels[8];
-        guide.BackShop = panels[9];
-        guide.Shop = panels[10];
-        guide.btnPlayShop = panels[11];
+        GameObject Panel(string name) => Add<UIPanel>(name).gameObject;
+        guide.btnPlay = Panel("btnPlay");
+        guide.btnBuy = Panel("btnBuy");
+        guide.btnEquipPrimaryGun = Panel("btnEquipPrimaryGun");
+        guide.btnEquipSecondaryGun = Panel("btnEquipSecondaryGun");
+        guide.btnAUG = Panel("btnAUG");
+        guide.NextShop = Panel("NextShop");
+        guide.NextUpgrade = Panel("NextUpgrade");
+        guide.Play = Panel("Play");
+        guide.BackUpgrade = Panel("BackUpgrade");
+        guide.BackShop = Panel("BackShop");
+        guide.Shop = Panel("Shop");
+        guide.btnPlayShop = Panel("btnPlayShop");
         guideObject.SetActive(true);
         return guide;
     }
@@ -385,6 +384,7 @@ internal static class Program
 
         Print("-- 12. Enemy in combat");
         getset.CountBulletShots = 20;
+        AudioController.played.Clear();
         spawner.CreateEnemyD1();
         Frames(1);
         IS_GameEnemyStatus enemy = UnityEngine.Object.FindObjectsOfType<IS_GameEnemyStatus>()[0];
