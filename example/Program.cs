@@ -300,9 +300,8 @@ internal static class Program
         for (int n = 1; n <= 40; n++)
             new GameObject(n.ToString()).transform.position = new Vector3(-20 + (n - 1) / 8 * 10 + n % 4, 0, 36 - n % 4 * 6);
         Add<HUDRoot>("HUDRoot");
-        UILabel killLabel = Add<UILabel>("lbKillEnemyLevel");
-        UISlider killSlider = Add<UISlider>("slCountKillEnemy");
-        killSlider.value = 1;
+        Add<UILabel>("lbKillEnemyLevel");
+        Add<UISlider>("slCountKillEnemy").value = 1;
         GameObject hudMoneyBonus = Host.Prefab("HUDMoneyBonus");
         hudMoneyBonus.AddComponent<HUDText>();
         hudMoneyBonus.AddComponent<UIFollowTarget>();
@@ -323,6 +322,8 @@ internal static class Program
         for (int kind = 1; kind <= 4; kind++) spawner.Enemy[kind - 1] = EnemyPrefab(kind, bullet, hudMoneyBonus);
         spawner.PositionCreate = points;
         spawnerObject.SetActive(true);
+        // The scene also holds the older spawner, which only keeps the prefabs.
+        Add<IS_GameCreateEnemy_D1>("CreateEnemy_D1").Enemy = spawner.Enemy;
         return spawner;
     }
 
