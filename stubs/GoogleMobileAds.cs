@@ -7,19 +7,12 @@ namespace GoogleMobileAds.Api
     public class AdRequest
     {
         public const string TestDeviceSimulator = "SIMULATOR";
-        public readonly List<string> testDevices = new List<string>();
 
+        /// <summary>Test devices only matter to the real service, so the builder keeps none.</summary>
         public class Builder
         {
-            readonly AdRequest request = new AdRequest();
-
-            public Builder AddTestDevice(string deviceId)
-            {
-                request.testDevices.Add(deviceId);
-                return this;
-            }
-
-            public AdRequest Build() => request;
+            public Builder AddTestDevice(string deviceId) => this;
+            public AdRequest Build() => new AdRequest();
         }
     }
 
