@@ -86,6 +86,15 @@ internal static class Program
         return guide;
     }
 
+    internal static UIToggle Vibrate()
+    {
+        GameObject vibrateObject = Inactive("Vibrate");
+        UIToggle toggle = vibrateObject.AddComponent<UIToggle>();
+        vibrateObject.AddComponent<VibrateControl>().ToggleButton = toggle;
+        vibrateObject.SetActive(true);
+        return toggle;
+    }
+
     static void MenuScene()
     {
         Print("== Menu scene");
@@ -176,10 +185,7 @@ internal static class Program
         Print($"Damage set to 55, a frame later saved: SSG08Damage {PlayerPrefs.GetInt("SSG08Damage")}, SSG08Zoom {PlayerPrefs.GetInt("SSG08Zoom")}");
 
         Print("-- 6. Vibration setting");
-        GameObject vibrateObject = Inactive("Vibrate");
-        UIToggle toggle = vibrateObject.AddComponent<UIToggle>();
-        vibrateObject.AddComponent<VibrateControl>().ToggleButton = toggle;
-        vibrateObject.SetActive(true);
+        UIToggle toggle = Vibrate();
         Host.Frame(0.1f);
         Print($"Start: toggle {toggle.value}");
         toggle.value = true;
@@ -265,7 +271,6 @@ internal static class Program
         return enemy;
     }
 
-    /// <summary>The game scene's objects, as the inspector wires them, and a level's start as the rest of the game does it.</summary>
     /// <summary>An enemy that walks a route from the spawn point near it.</summary>
     internal static pathdemo Walker(Vector3 at)
     {
@@ -280,6 +285,7 @@ internal static class Program
         return path;
     }
 
+    /// <summary>The game scene's objects, as the inspector wires them, and a level's start as the rest of the game does it.</summary>
     internal static IS_GameCreateEnemyNew StartLevel(int level)
     {
         IS_GameGetSet getset = new IS_GameGetSet();
@@ -325,6 +331,13 @@ internal static class Program
         // The scene also holds the older spawner, which only keeps the prefabs.
         Add<IS_GameCreateEnemy_D1>("CreateEnemy_D1").Enemy = spawner.Enemy;
         return spawner;
+    }
+
+    internal static ZombieAnimator Zombie()
+    {
+        GameObject zombie = new GameObject("Zombie");
+        zombie.AddComponent<Animator>();
+        return zombie.AddComponent<ZombieAnimator>();
     }
 
     static void GameScene()
@@ -464,9 +477,8 @@ internal static class Program
         walk("10 s later");
 
         Print("-- 16. Zombie animation");
-        GameObject zombie = new GameObject("Zombie");
-        Animator animator = zombie.AddComponent<Animator>();
-        ZombieAnimator zombieAnimator = zombie.AddComponent<ZombieAnimator>();
+        ZombieAnimator zombieAnimator = Zombie();
+        Animator animator = zombieAnimator.GetComponent<Animator>();
         Host.Frame(0.1f);
         string[] triggers = { "run", "ready", "crouch", "die", "Detect", "Hurt", "Fire" };
         Action<string> pending = what => Print($"{what}: pending {string.Join(" ", triggers.Where(animator.GetBool))}");

@@ -175,9 +175,7 @@ public class GameTests : SceneTest
 
     ZombieAnimator Zombie()
     {
-        ZombieAnimator zombie = Program.Inactive("Zombie").AddComponent<ZombieAnimator>();
-        zombie.gameObject.AddComponent<Animator>();
-        zombie.gameObject.SetActive(true);
+        ZombieAnimator zombie = Program.Zombie();
         Frames(1);
         return zombie;
     }

@@ -111,10 +111,7 @@ public class MenuTests : SceneTest
     public void VibrateToggleShowsAndSavesTheSetting()
     {
         PlayerPrefs.SetInt(GameConfig.KEY_ENABLE_VIBRATE, 1);
-        GameObject o = Program.Inactive("Vibrate");
-        UIToggle toggle = o.AddComponent<UIToggle>();
-        o.AddComponent<VibrateControl>().ToggleButton = toggle;
-        o.SetActive(true);
+        UIToggle toggle = Program.Vibrate();
         Frames(1);
         Assert.True(toggle.value);
         toggle.value = false;
