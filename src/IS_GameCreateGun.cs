@@ -22,23 +22,21 @@ public class IS_GameCreateGun : MonoBehaviour {
 		if (PrimaryGun)
 		{
 			GameObject gunPr = (GameObject)Instantiate(PrimaryGun,Vector3.zero,Quaternion.identity);
+			// Parented first, so the local values below place the gun at this object.
+			gunPr.transform.parent = transform;
 			gunPr.transform.localPosition = Vector3.zero;
 			gunPr.transform.LookAt(this.transform);
-			// This rotation overrides the LookAt above. Both are set before parenting, so they act
-			// as world values.
+			// This rotation overrides the LookAt above.
 			gunPr.transform.localRotation = Quaternion.Euler(-90,0,0);
-			// The parent is set last and keeps world pose, so the gun ends up at the offset
-			// between this object and the origin.
-			gunPr.transform.parent = transform;
 		}
 		
 		if (SecondaryGun)
 		{
 			GameObject gunSe = (GameObject)Instantiate(SecondaryGun,Vector3.zero,Quaternion.identity);
+			gunSe.transform.parent = transform;
 			gunSe.transform.localPosition = Vector3.zero;
 			gunSe.transform.LookAt(this.transform);
 			gunSe.transform.localRotation = Quaternion.Euler(-90,0,0);
-			gunSe.transform.parent = transform;
 		}
 		
 	}

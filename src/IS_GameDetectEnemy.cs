@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Activates TtReport once this object's viewport point lies strictly inside the Min/Max bounds
-/// (0..1 across the view).
+/// Activates TtReport once this object's viewport point lies in front of the camera and strictly
+/// inside the Min/Max bounds (0..1 across the view).
 /// </summary>
 public class IS_GameDetectEnemy : MonoBehaviour {
 	
@@ -21,7 +21,7 @@ public class IS_GameDetectEnemy : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Vector3 pointOnScreen = detectCamera.WorldToViewportPoint(transform.position);
-		if (pointOnScreen.x < MaximumX && pointOnScreen.x > MinimumX && pointOnScreen.y < MaximumY && pointOnScreen.y > MinimumY)
+		if (pointOnScreen.z > 0 && pointOnScreen.x < MaximumX && pointOnScreen.x > MinimumX && pointOnScreen.y < MaximumY && pointOnScreen.y > MinimumY)
 		{
 			// Nothing here turns it off again; it stays shown until Hide is called.
 			TtReport.SetActive(true);

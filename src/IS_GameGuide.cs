@@ -45,8 +45,8 @@ public class IS_GameGuide : MonoBehaviour {
         panelBtnEquipSecondaryGun=btnEquipSecondaryGun.GetComponent<UIPanel>();
         panelBtnAUG=btnAUG.GetComponent<UIPanel>();
         panelBtnNextShop=NextShop.GetComponent<UIPanel>();
-        // NextUpgrade may be left unassigned; then its panel stays null and BtnNextUpgarde must
-        // not reach it during the guide.
+        // NextUpgrade may be left unassigned; then its panel stays null and BtnNextUpgarde only
+        // moves the arrow.
         if (NextUpgrade != null)
             panelBtnNextUpgarde=NextUpgrade.GetComponent<UIPanel>();
         panelBtnPlayGame=Play.GetComponent<UIPanel>();
@@ -101,7 +101,8 @@ public class IS_GameGuide : MonoBehaviour {
         {
             Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.7f, 0.2f, 0));
             Arrow.transform.position = v3btnCreateRoomPoint;
-            panelBtnNextUpgarde.depth = 31;
+            if (panelBtnNextUpgarde != null)
+                panelBtnNextUpgarde.depth = 31;
         }
     }
     public void BtnPlay()

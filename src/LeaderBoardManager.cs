@@ -111,6 +111,12 @@ public class LeaderBoardManager
         {
             _Initialized = true;
 
+            // A sign-in left running when the app was last closed never answers, so it starts over.
+            if (_AuthenticationState == AuthenticateState.Executing)
+            {
+                _AuthenticationState = AuthenticateState.Nope;
+            }
+
             // プラットフォームの生成
             var configuration = new GooglePlayGames.BasicApi.PlayGamesClientConfiguration.Builder().Build();
             GooglePlayGames.PlayGamesPlatform.InitializeInstance(configuration);

@@ -120,10 +120,12 @@ public class GameTests : SceneTest
         getset.PrimaryNameGun = "AUG";
         getset.SecondaryNameGun = "M4A1";
         GameObject mount = new GameObject("GunMount");
+        mount.transform.position = new Vector3(1, 2, 3);
         IS_GameCreateGun guns = mount.AddComponent<IS_GameCreateGun>();
         Frames(1);
         Assert.Null(guns.SecondaryGun);
-        Assert.Equal(mount.transform, GameObject.Find("AUG(Clone)").transform.parent);
+        Transform gun = GameObject.Find("AUG(Clone)").transform;
+        Assert.Equal((mount.transform, mount.transform.position), (gun.parent, gun.position));
     }
 
     GameObject Marker()

@@ -68,6 +68,17 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
+    public void GuideStepForAnUnassignedNextUpgradeOnlyMovesTheArrow()
+    {
+        IS_GameGuide guide = Program.Guide();
+        guide.NextUpgrade = null;
+        Frames(1);
+        Vector3 atShop = guide.Arrow.transform.position;
+        guide.BtnNextUpgarde();
+        Assert.NotEqual(atShop, guide.Arrow.transform.position);
+    }
+
+    [Fact]
     public void GuardedGuideStepsDoNothingOnceFirtsGameIs1()
     {
         PlayerPrefs.SetInt("FirtsGame", 1);
@@ -169,5 +180,15 @@ public class MenuTests : SceneTest
         games.refuseSignIn = false;
         LeaderBoardManager.Instance.OpenArchievement();
         Assert.Equal((4L, 1), (games.scores["YOUR_LEADERBOARD_ID_MAP2"], games.achievementsShown));
+    }
+
+    [Fact]
+    public void SignInLeftRunningAtTheLastCloseStartsOverOnTheNextLaunch()
+    {
+        PlayerPrefs.SetInt("Play_Service_IS_AUTHENTICATION", 1);
+        PlayGamesPlatform games = Ranking();
+        LeaderBoardManager.Instance.ReportLevelMap1(6);
+        GameObject.Find("Ranking").GetComponent<RankingButton>().OnClickedRanking();
+        Assert.Equal((true, 6L), (games.authenticated, games.scores["YOUR_LEADERBOARD_ID_MAP1"]));
     }
 }
