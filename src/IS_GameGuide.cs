@@ -60,8 +60,7 @@ public class IS_GameGuide : MonoBehaviour {
         {
             // Viewport coordinates run 0 to 1 from bottom-left, so (0.96, 0.8) is near the right
             // edge and four fifths of the way up.
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.96f, 0.8f, 0));
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.96f, 0.8f, 0));
             // A 180 degree turn points the arrow the other way for buttons at the top; other steps
             // reset it to 0.
             Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 180f);
@@ -78,29 +77,25 @@ public class IS_GameGuide : MonoBehaviour {
     /// </summary>
     public void Buy()
     {
-        Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.52f, 0.3f, 0));
         Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-        Arrow.transform.position = v3btnCreateRoomPoint;
+        Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.52f, 0.3f, 0));
         panelBtnBuy.depth = 31;
     }
     public void Equip()
     {
-        Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.68f, 0.25f, 0));
-        Arrow.transform.position = v3btnCreateRoomPoint;
+        Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.68f, 0.25f, 0));
         panelBtnEquipPrimaryGun.depth = 31;
     }
     public void BtnNext()
     {
-        Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.91f, 0.2f, 0));
-        Arrow.transform.position = v3btnCreateRoomPoint;
+        Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.91f, 0.2f, 0));
          panelBtnNextShop.depth =31;
     }
     public void BtnNextUpgarde()
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.7f, 0.2f, 0));
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.7f, 0.2f, 0));
             if (panelBtnNextUpgarde != null)
                 panelBtnNextUpgarde.depth = 31;
         }
@@ -109,8 +104,7 @@ public class IS_GameGuide : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.87f, 0.25f, 0));
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.87f, 0.25f, 0));
             panelBtnPlayGame.depth = 31;
             // Marks the guide as finished, so the guarded steps do nothing from now on, including
             // on later launches.
@@ -122,9 +116,8 @@ public class IS_GameGuide : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.96f, 0.8f, 0));
             Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 180f);
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.96f, 0.8f, 0));
             panelBtnBackShop.depth = 31;
         }
            
@@ -134,8 +127,7 @@ public class IS_GameGuide : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.87f, 0.25f, 0));
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.87f, 0.25f, 0));
             // Points back at the same spot and panel as BtnPlay, not at the upgrade back button.
             panelBtnPlayGame.depth = 31;
         }
@@ -146,9 +138,8 @@ public class IS_GameGuide : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.625f, 0.25f, 0));
             Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.625f, 0.25f, 0));
             panelBtnPlay.depth = 31;
             // Puts the shop panel back to depth 15 so it no longer draws above the highlighted
             // play button.
@@ -160,9 +151,8 @@ public class IS_GameGuide : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("FirtsGame") != 1)
         {
-            Vector3 v3btnCreateRoomPoint = uiCamera.ViewportToWorldPoint(new Vector3(0.92f, 0.4f, 0));
             Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-            Arrow.transform.position = v3btnCreateRoomPoint;
+            Arrow.transform.position = uiCamera.ViewportToWorldPoint(new Vector3(0.92f, 0.4f, 0));
             panelBtnPlayShop.depth = 31;
             panelBtnBackShop.depth = 15;
         }
