@@ -14,13 +14,13 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 	
 	Vector3 moveDirection = Vector3.zero;
 	bool checkDie = true;
-	private int tg = 0;
+	private int fullPool = 0;
 	private int sum = 0;
 	public ZombieAnimator EnemyAnimation;
 	
 	public GameObject HealthBar;
 	public GameObject Bullet;
-	private int tg2;
+	private int fifthOfPool;
 	GameObject Player;
 	public GameObject Point;
 	
@@ -33,7 +33,7 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 	public int percentShot;
 	public float PercentAccuracy;
 	IS_GameGetSet getset = new IS_GameGetSet();
-	int b = 10;
+	int fifthsLeft = 10;
 	Vector3 targetPosition;
 	IS_GameNavEnemy navMesh;
 	
@@ -54,11 +54,11 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 		clipSize = Random.Range(6,12);
 		navMesh = gameObject.GetComponent<IS_GameNavEnemy>();
 		timeWait = TimeWait;
-		// Health and armour form one pool. tg2 is a fifth of it, so the bar value b runs 5 down to
-		// 0. A pool under 5 makes tg2 zero and the division in ApplyDame fail.
+		// Health and armour form one pool. fifthOfPool is a fifth of it, so fifthsLeft runs 5 down
+		// to 0. A pool under 5 makes fifthOfPool zero and the division in ApplyDame fail.
 		sum = hp + amor;
-		tg = sum;
-		tg2 = tg/5;
+		fullPool = sum;
+		fifthOfPool = fullPool/5;
 		Player = GameObject.Find("Player");
 		// Random target in x -20..9 and z 3..69, rerolled every 5 seconds below.
 		targetPosition = new Vector3(Random.Range(-20,10),0,Random.Range(3,70));
@@ -191,15 +191,14 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 		}
 		
 		sum -= dame;
-		b = sum/tg2;
+		fifthsLeft = sum/fifthOfPool;
 
-		HealthBar.GetComponent<IS_GameHealthBarEnemy> ().ApplyDame (b);
+		HealthBar.GetComponent<IS_GameHealthBarEnemy> ().ApplyDame (fifthsLeft);
 		
 		
 		if(sum <= 0)
 		{
-			// Death bookkeeping: the kill counters, and tg (full pool) added to
-			// CurrentEnemyGameOver.
+			// Death bookkeeping: the kill counters, and fullPool added to CurrentEnemyGameOver.
 			getset.NumbersEnemyLive --;
 			checkDie = false;
 			navMesh.CheckDie(true);
@@ -207,7 +206,7 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 			HealthBar.GetComponent<IS_GameHealthBarEnemy> ().ApplyDame(0);
 			getset.CurrentKillEnemy ++;
 			getset.NumbersKillEnemyPassLevel ++;
-			getset.CurrentEnemyGameOver += tg;
+			getset.CurrentEnemyGameOver += fullPool;
 			getset.PointGame+=1;
 			if(animation.IsPlaying("12Phoenix_Fixed_60_Fire_squat")
 				|| animation.IsPlaying("10Phoenix_Fixed_60_Combat_Mode_Squat")

@@ -3,9 +3,9 @@ using UnityEngine;
 public class IS_GameHealthBarEnemy : MonoBehaviour {
 
 	/// <summary>
-	/// Shows b fifths of the bar, b running from 5 down to 0.
+	/// Shows fifthsLeft fifths of the bar, running from 5 down to 0.
 	/// </summary>
-	public void ApplyDame (int b) {
-		GetComponent<UISlider> ().value = b / 5f;
+	public void ApplyDame (int fifthsLeft) {
+		GetComponent<UISlider> ().value = fifthsLeft / 5f;
 	}
 }
