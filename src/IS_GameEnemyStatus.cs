@@ -229,7 +229,7 @@ public class IS_GameEnemyStatus : MonoBehaviour {
 			lbCountEnemy.text = getset.CurrentKillEnemy.ToString("0");
 			UISlider sliderCount = GameObject.Find("slCountKillEnemy").GetComponent<UISlider>();
 			// Slider shows the fraction left; getset.Sum must be nonzero.
-			sliderCount.value = 1-((float)getset.CurrentKillEnemy/(float)getset.Sum);
+			sliderCount.value = 1-((float)getset.CurrentKillEnemy/getset.Sum);
 			
 			// The 5-second delay lets the death animation play before removal.
 			Destroy(this.gameObject, 5);
