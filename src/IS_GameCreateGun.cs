@@ -12,11 +12,9 @@ public class IS_GameCreateGun : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		IS_GameGetSet getset = new IS_GameGetSet();
-		string NamePrimary = getset.PrimaryNameGun;
-		string NameSecondary = getset.SecondaryNameGun;
 		
-		PrimaryGun = (GameObject)Resources.Load(NamePrimary);
-		SecondaryGun = (GameObject)Resources.Load(NameSecondary);
+		PrimaryGun = (GameObject)Resources.Load(getset.PrimaryNameGun);
+		SecondaryGun = (GameObject)Resources.Load(getset.SecondaryNameGun);
 		
 		// Resources.Load gives null when no asset has that name, so a missing gun is just skipped.
 		if (PrimaryGun)
