@@ -3,7 +3,7 @@
 /// </summary>
 public class GameConfig {
 
-	// Starting balances, as IS_GameGetSet holds them.
+	// Starting balances, for the bank and IS_GameGetSet alike.
 	public const int InitialMoney = 1200;
 	public const int InitialGold = 10;
 

@@ -33,10 +33,10 @@ public class IS_GameGetSet {
     private static float accuracy;
 
     // tiền của người chơi 
-    private static int money = 1200;
+    private static int money = GameConfig.InitialMoney;
 
     // vàng của người chơi 
-    private static int gold = 10;
+    private static int gold = GameConfig.InitialGold;
    
     // kiểm tra nhân vật hay chưa 
     private static bool setValue;
