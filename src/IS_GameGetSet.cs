@@ -95,7 +95,7 @@ public class IS_GameGetSet {
     private static int currentEnemy;
     
     // đếm số enemy hiện tại 
-    private static int i;
+    private static int currentEnemyCount;
     //count current enemy when gameover
     private static int currentEnemyGameOver;
     //count headshot when gameover
@@ -378,12 +378,12 @@ public class IS_GameGetSet {
         set { headShotCount = value; }
     }
     /// <summary>
-    /// Reads and writes the static field i, the running count of current enemies.
+    /// Reads and writes the running count of current enemies.
     /// </summary>
     public int Seti
     {
-        get { return i; }
-        set { i = value; }
+        get { return currentEnemyCount; }
+        set { currentEnemyCount = value; }
     }
     //property enemy when gameover
     public int CurrentEnemyGameOver
