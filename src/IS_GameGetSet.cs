@@ -92,7 +92,7 @@ public class IS_GameGetSet {
     private static int headShotCount;
     
     // khai báo biến để dếm số enemy đã chết 
-    private static int currentEnemy;
+    private static int currentKillEnemy;
     
     // đếm số enemy hiện tại 
     private static int currentEnemyCount;
@@ -369,8 +369,8 @@ public class IS_GameGetSet {
     //get kill enemy
     public int CurrentKillEnemy
     {
-        get { return currentEnemy; }
-        set { currentEnemy = value; }
+        get { return currentKillEnemy; }
+        set { currentKillEnemy = value; }
     }
     public int HeadShotCount
     {
